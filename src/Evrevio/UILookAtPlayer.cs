@@ -4,6 +4,11 @@ namespace Evrevio
 {
     public partial class UILookAtPlayer : MonoBehaviour
     {
+        public float scaleFactor, minScale, maxScale, dotFadeThreshold, fadeSpeed;
+        public Transform canvasToCheck;
+        private CanvasGroup canvasGroup;
+        private float dotProductValue;
+
         public UILookAtPlayer()
         {
             scaleFactor = 0.05f;

@@ -1,5 +1,4 @@
 using BepInEx;
-using BepInEx.Configuration;
 using FistVR;
 using HarmonyLib;
 using MeatKit;
@@ -14,6 +13,8 @@ namespace Evrevio.CP2077_CAPistols
     [BepInPlugin("Evrevio.CP2077_CAPistols", "CP2077_CAPistols", "0.1.1")]
     public partial class CP2077_CAPistolsPlugin : BaseUnityPlugin
     {
+        internal static new BepInEx.Logging.ManualLogSource Logger;
+
         /// <summary>
         /// Resolves to the folder holding this plugin's DLL, so the asset bundle is found beside it
         /// wherever the mod is installed.
