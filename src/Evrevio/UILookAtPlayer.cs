@@ -27,12 +27,12 @@ namespace Evrevio
             // Look at player
             transform.LookAt(GM.CurrentPlayerBody.Head.position);
             // Attempt to scale with distance
-            float i = Vector3.Distance(transform.position, GM.CurrentPlayerBody.Head.position);
-            i *= scaleFactor;
+            float scale = Vector3.Distance(transform.position, GM.CurrentPlayerBody.Head.position);
+            scale *= scaleFactor;
             // Distance times 0.05, clamped to 0.5..2: at 20 m the scale is 1, under 10 m it stays
             // 0.5, beyond 40 m it stays 2.
-            i = Mathf.Clamp(i, minScale, maxScale);
-            transform.localScale = Vector3.one * i;
+            scale = Mathf.Clamp(scale, minScale, maxScale);
+            transform.localScale = Vector3.one * scale;
             float emilscaling = transform.localScale.x;
             // Check if player is looking at the thing, then fade
             
